@@ -196,7 +196,7 @@ public class collider1 : MonoBehaviour
                 }
                 else if (col.gameObject.transform.name == "tool21")
                 {
-                    iTween.MoveTo(GameObject.Find("tool21"), iTween.Hash("x", -0.74f, "y", -0.95f, "speed", 10, "easetype", iTween.EaseType.linear, "islocal", true, "OnComplete", "work", "OnCompleteTarget", gameObject));
+                    iTween.MoveTo(GameObject.Find("tool21"), iTween.Hash("x", -0.74f, "y", -0.95f, "speed", 10, "easetype", iTween.EaseType.linear, "islocal", true, "OnComplete", "fwork", "OnCompleteTarget", gameObject));
                 }
                 else if (col.gameObject.transform.name == "tool22")
                 {

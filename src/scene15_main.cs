@@ -11,7 +11,7 @@ public class scene15_main : MonoBehaviour
 
         Camera.main.aspect = 1.5f;
         // When the bottle arrives at x 3.15, showHand is called on this object to reveal the hint.
-        iTween.MoveTo(GameObject.Find("bottle"),iTween.Hash("x",3.15f,"speed",2f,"easetype",iTween.EaseType.linear,"isocal",true,"OnComplete","showHand","OnCompleteTarget",this.gameObject)); 
+        iTween.MoveTo(GameObject.Find("bottle"),iTween.Hash("x",3.15f,"speed",2f,"easetype",iTween.EaseType.linear,"islocal",true,"OnComplete","showHand","OnCompleteTarget",this.gameObject)); 
     }
 
     // Update is called once per frame
