@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Xunit;
 
 // The engine's state is static, so the tests run one at a time.
@@ -92,6 +93,19 @@ static class Host
     public static void Touch(string part, string target)
     {
         GameObject.Find(target).SendMessage("OnTriggerEnter", GameObject.Find(part).GetComponent<BoxCollider>());
+    }
+
+    /// <summary>
+    /// The loading screen as its scene file holds it, set to open that number.
+    /// </summary>
+    public static LoadingScene Loading(int sceneNumber)
+    {
+        Fresh();
+        LoadingScene.SceneNumber = sceneNumber;
+        LoadingScene loading = Add<LoadingScene>("loading");
+        loading.LoadingBar = Add<Image>("bar");
+        loading.percentageText = Add<Text>("percentage");
+        return loading;
     }
 
     /// <summary>

@@ -43,7 +43,7 @@ public class JobTests
     [Fact]
     public void LoadingBarFillsShowsOneAdAndOpensTheScene()
     {
-        LoadingScene loading = RuleTests.Loading(7);
+        LoadingScene loading = Loading(7);
         int loads = LoadingScene.loadNumber;
         Run(1f);
         Assert.Equal(0.2f, loading.LoadingBar.fillAmount, 3);
@@ -56,7 +56,7 @@ public class JobTests
         Assert.Equal(1, Logged("ad asked for"));
 
         // A number with no scene loads nothing and stays at 100.
-        loading = RuleTests.Loading(15);
+        loading = Loading(15);
         Run(6f);
         Assert.Equal("100", loading.percentageText.text);
         Assert.Equal("Scene4", SceneManager.GetActiveScene().name);
@@ -279,9 +279,13 @@ public class JobTests
             {
                 Assert.Equal(-0.24f, At(offered).y, 2);
             }
+            else if (offered == "oilBottle")
+            {
+                Assert.Equal(-3.98f, At(offered).x, 2);
+            }
             else
             {
-                Assert.True(offered == "oilBottle" ? At(offered).x == -3.98f : Sprite(offered).enabled && Box(offered).enabled);
+                Assert.True(Sprite(offered).enabled && Box(offered).enabled);
             }
         }
         Run(1f);

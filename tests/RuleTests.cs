@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 using Xunit;
 using static Host;
 
@@ -10,19 +9,6 @@ using static Host;
 /// </summary>
 public class RuleTests
 {
-    /// <summary>
-    /// The loading screen as its scene file holds it, set to open that number.
-    /// </summary>
-    public static LoadingScene Loading(int sceneNumber)
-    {
-        Fresh();
-        LoadingScene.SceneNumber = sceneNumber;
-        LoadingScene loading = Add<LoadingScene>("loading");
-        loading.LoadingBar = Add<Image>("bar");
-        loading.percentageText = Add<Text>("percentage");
-        return loading;
-    }
-
     [Theory]
     [InlineData(0, "Main", null)]
     [InlineData(1, "Scene1", "interstitial")]
