@@ -528,7 +528,7 @@ public class collider1 : MonoBehaviour
                 // item_23 stores 13 and item_25 stores 11.
                 if (col.gameObject.transform.name == "item_1")
                 {
-                    iTween.MoveTo(col.gameObject, iTween.Hash("x", 0.47f, "y", -0.98f, "speed", 3f, "easetype", iTween.EaseType.easeInBounce, "islocal", true, "OnComplete", "frameComp", "OnCompleteTarget", gameObject));
+                    iTween.MoveTo(col.gameObject, iTween.Hash("x", 0.47f, "y", -0.98f, "speed", 3f, "easetype", iTween.EaseType.easeInBounce, "islocal", true, "OnComplete", "tool21", "OnCompleteTarget", gameObject));
                     GameManager.Instance.ItemsCount = 3;
                 }
                 else if (col.gameObject.transform.name == "item_2")

@@ -306,12 +306,17 @@ public class JobTests
         Parts("items", "item_1", "item_25", "item_23", "item_19");
         Parts("toolsRepair", "tool21", "tool22", "Rynch1", "Rynch2");
         Hide("item_3", "item_11", "item_111", "item_13", "btnOn1");
+        GameObject.Find("tool21").transform.localPosition = new Vector3(-10f, 0f, 0f);
         Drop("item_1", "colliderFrame", 3f);
-        Assert.True(Sprite("item_3").enabled);
+        Assert.Equal(-3.81f, At("tool21").x, 2);
+        Assert.Equal(-0.24f, At("tool21").y, 2);
+        Assert.False(Sprite("item_3").enabled);
         Drop("tool21", "colliderFrame", 1.5f);
         Assert.True(Sound("hammers").isPlaying);
+        Assert.False(Sprite("item_3").enabled);
         Run(3f);
         Assert.Equal(-7f, At("tool21").x, 2);
+        Assert.True(Sprite("item_3").enabled);
         Drop("item_25", "colliderFrame", 4f);
         Assert.Equal(-0.24f, At("tool22").y, 2);
         Drop("tool22", "colliderFrame", 8f);
