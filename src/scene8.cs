@@ -51,8 +51,8 @@ public class scene8 : MonoBehaviour {
 
     public void btnPlayF()
     {
-        // 10 opens "Scene10" with no ad, because 10 is not one of the ad numbers.
-        LoadingScene.SceneNumber = 10;
+        // 9 opens "Scene9", with an interstitial ad on the way.
+        LoadingScene.SceneNumber = 9;
         SceneManager.LoadScene("LoadingScene", LoadSceneMode.Single);
         GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();
         GameObject.Find("click4").GetComponent<AudioSource>().Play();

@@ -28,7 +28,7 @@ public class scene9 : MonoBehaviour {
         // Keeps the background music playing through LoadingScene and Scene10. Without this, the
         // Single load would destroy it.
         DontDestroyOnLoad(GameObject.Find("bgSound"));
-        // Same target as scene8: "Scene10", with no ad.
+        // Opens "Scene10", with no ad.
         LoadingScene.SceneNumber = 10;
         SceneManager.LoadScene("LoadingScene", LoadSceneMode.Single);
         GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();

@@ -102,6 +102,14 @@ static class Host
     {
         Fresh();
         LoadingScene.SceneNumber = sceneNumber;
+        return Loading();
+    }
+
+    /// <summary>
+    /// The loading screen as its scene file holds it, opening the number the last scene set.
+    /// </summary>
+    public static LoadingScene Loading()
+    {
         LoadingScene loading = Add<LoadingScene>("loading");
         loading.LoadingBar = Add<Image>("bar");
         loading.percentageText = Add<Text>("percentage");

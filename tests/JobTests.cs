@@ -417,13 +417,18 @@ public class JobTests
     public void BuildingTheBikeBringsButton9()
     {
         Fresh();
-        scene8 scene = Add<scene8>("scene8");
+        scene9 scene = Add<scene9>("scene9");
         Add<collider1>("colliderBike");
         string[] order = { "item_1", "item_2", "item_5", "item_6", "item_3", "item_7", "item_8" };
         Parts("items", order);
         Hide(order.Skip(1).ToArray());
+        Run(2f);
+        Assert.Equal(1, Logged("banner ad asked for, at Bottom"));
+        Assert.NotEqual(0f, Angle("wheel1"));
         for (int i = 0; i < order.Length - 1; i++)
         {
+            Assert.Equal(4.41f, At("Stand2").x, 2);
+            Assert.Equal(1.99f, At("Stand2").y, 2);
             Drop(order[i], "colliderBike", 2.5f);
             Assert.Equal("engine", GameObject.Find(order[i]).transform.parent.name);
             Assert.Equal("layer2", Sprite(order[i]).sortingLayerName);
@@ -432,20 +437,30 @@ public class JobTests
         Drop("item_8", "colliderBike", 2f);
         Assert.Equal("Default", Sprite("item_8").sortingLayerName);
         Assert.Equal(-2.21f, At("Button9").y, 2);
-        Play(scene.btnPlayF, 10);
+        Play(scene.btnPlayF, 10, true);
     }
 
     [Fact]
-    public void SecondBikeStandMovesIn()
+    public void Scene8DisablesEachTappedButtonAndPlayOpensScene9()
     {
         Fresh();
-        scene9 scene = Add<scene9>("scene9");
-        Run(2f);
-        Assert.Equal(1, Logged("banner ad asked for, at Bottom"));
+        scene8 scene = Add<scene8>("scene8");
+        Button first = Add<Button>("btnOn11");
+        Button second = Add<Button>("btnOn22");
+        Assert.True(Until(() => Sprite("btnOn1").color.r == 0.2f, 1.5f));
         Assert.NotEqual(0f, Angle("wheel1"));
-        Assert.Equal(4.41f, At("Stand2").x, 2);
-        Assert.Equal(1.99f, At("Stand2").y, 2);
-        Play(scene.btnPlayF, 10, true);
+        scene.btn1F();
+        Assert.False(first.enabled);
+        Assert.True(Sound("click4").isPlaying);
+        Sound("click4").Stop();
+        scene.btn2F();
+        Assert.False(second.enabled);
+        Assert.True(Sound("click4").isPlaying);
+        Play(scene.btnPlayF, 9);
+        Loading();
+        Run(5.2f);
+        Assert.Equal(1, Logged("interstitial ad asked for"));
+        Assert.Equal("Scene9", SceneManager.GetActiveScene().name);
     }
 
     [Fact]
