@@ -417,6 +417,11 @@ public class JobTests
     public void BuildingTheBikeBringsButton9()
     {
         Fresh();
+        Add<scene8>("scene8").btnPlayF();
+        Run(1f / 60f);
+        Loading();
+        Run(5.2f);
+        Assert.Equal("Scene9", SceneManager.GetActiveScene().name);
         scene9 scene = Add<scene9>("scene9");
         Add<collider1>("colliderBike");
         string[] order = { "item_1", "item_2", "item_5", "item_6", "item_3", "item_7", "item_8" };
