@@ -417,8 +417,7 @@ public class JobTests
     public void BuildingTheBikeBringsButton9()
     {
         Fresh();
-        Add<scene8>("scene8").btnPlayF();
-        Run(1f / 60f);
+        Play(Add<scene8>("scene8").btnPlayF, 9);
         Loading();
         Run(5.2f);
         Assert.Equal("Scene9", SceneManager.GetActiveScene().name);
