@@ -11,7 +11,7 @@ public class scene10 : MonoBehaviour {
     void Start () {
         Camera.main.aspect = 1.5f;
         GameManager.Instance.p1 = false;
-        StartCoroutine(btnOnBlink());
+        StartCoroutine("btnOnBlink");
         GameManager.Instance.ItemsCount = 0;
         GameManager.Instance.used1 = false;
         GameManager.Instance.used2 = false;
@@ -25,7 +25,7 @@ public class scene10 : MonoBehaviour {
         GameObject.Find("btnOn1").GetComponent<SpriteRenderer>().color = new Color(0.2f, 0.2f, 0.2f, 1f);
         yield return new WaitForSeconds(0.2f);
         GameObject.Find("btnOn1").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
-        StartCoroutine(btnOnBlink());
+        StartCoroutine("btnOnBlink");
     }
 
     // Update is called once per frame
@@ -72,7 +72,8 @@ public class scene10 : MonoBehaviour {
 
     public void func1()
     {
-        StartCoroutine(btnOnBlink());
+        StopCoroutine("btnOnBlink");
+        StartCoroutine("btnOnBlink");
         anim.scene1_main.boxTrue("btnOn1");
         anim.scene1_main.spriteTrue("btnOn1");
         anim.scene1_main.boxTrue("wheel22Stand");

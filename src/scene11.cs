@@ -108,6 +108,7 @@ public class scene11 : MonoBehaviour {
                 {
                     GameObject.Find("shower").GetComponent<Animator>().enabled = false;
                     GameObject.Find("showerParticle").GetComponent<ParticleSystem>().Stop();
+                    GameObject.Find("showerParticle1").GetComponent<ParticleSystem>().Stop();
                     GameManager.Instance.nextCount = 2;
                     iTween.MoveTo(GameObject.Find("shower"), iTween.Hash("x", -11.13f, "speed", 100f, "easetype", iTween.EaseType.linear, "islocal", true));
                     Invoke("Comp2", 1f);
@@ -127,6 +128,7 @@ public class scene11 : MonoBehaviour {
                 {
                     GameObject.Find("shower").GetComponent<Animator>().enabled = false;
                     GameObject.Find("showerParticle").GetComponent<ParticleSystem>().Stop();
+                    GameObject.Find("showerParticle1").GetComponent<ParticleSystem>().Stop();
                     GameManager.Instance.nextCount = 2;
                     iTween.MoveTo(GameObject.Find("shower"), iTween.Hash("x", -11.13f, "speed", 100f, "easetype", iTween.EaseType.linear, "islocal", true));
                     Invoke("Comp2", 1f);
@@ -156,7 +158,8 @@ public class scene11 : MonoBehaviour {
         anim.scene1_main.spriteTrue("btnOn22");
         anim.scene1_main.boxTrue("btnOn2");
 
-        StartCoroutine(btnOn2Blink());
+        StopCoroutine("btnOn2Blink");
+        StartCoroutine("btnOn2Blink");
     }
 
     IEnumerator btnOn2Blink()
@@ -165,7 +168,7 @@ public class scene11 : MonoBehaviour {
         GameObject.Find("btnOn2").GetComponent<SpriteRenderer>().color = new Color(0.2f, 0.2f, 0.2f, 1f);
         yield return new WaitForSeconds(0.2f);
         GameObject.Find("btnOn2").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
-        StartCoroutine(btnOn2Blink());
+        StartCoroutine("btnOn2Blink");
 
     }
 }

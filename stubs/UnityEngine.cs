@@ -38,6 +38,14 @@ namespace UnityEngine
         {
             (obj as GameObject ?? ((Component)obj).gameObject).kept = true;
         }
+
+        /// <summary>
+        /// Every component of that type on the scene's active objects, kept ones included.
+        /// </summary>
+        public static T[] FindObjectsOfType<T>() where T : Component
+        {
+            return GameObject.scene.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<T>()).ToArray();
+        }
     }
 
     public class GameObject : Object
@@ -143,7 +151,15 @@ namespace UnityEngine
 
         public void StartCoroutine(string methodName)
         {
-            StartCoroutine((IEnumerator)Method(methodName, 0).Invoke(this, null));
+            Engine.Resume(new Engine.Routine { owner = this, body = (IEnumerator)Method(methodName, 0).Invoke(this, null), method = methodName });
+        }
+
+        /// <summary>
+        /// Stops this behaviour's coroutines that were started by that name.
+        /// </summary>
+        public void StopCoroutine(string methodName)
+        {
+            Engine.routines.RemoveAll(r => r.owner == this && r.method == methodName);
         }
 
         public void StopCoroutine(IEnumerator routine)
@@ -361,6 +377,7 @@ namespace UnityEngine
         {
             public MonoBehaviour owner;
             public IEnumerator body;
+            public string method;
             public double at;
         }
 

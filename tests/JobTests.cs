@@ -81,6 +81,16 @@ public class JobTests
             Assert.True(bgSound.GetComponent<AudioSource>().isPlaying);
         }
         Assert.NotSame(other, GameObject.Find("other"));
+
+        // Back at the title screen, its scene brings the music object again: the copy goes, the first plays on.
+        SceneManager.LoadScene("Main");
+        Run(1f / 60f);
+        GameObject copy = new GameObject("bgSound");
+        copy.AddComponent<BgSoundScript>();
+        copy.GetComponent<AudioSource>().Play();
+        Run(1f / 60f);
+        Assert.Same(bgSound, UnityEngine.Object.FindObjectsOfType<BgSoundScript>().Single().gameObject);
+        Assert.True(bgSound.GetComponent<AudioSource>().isPlaying);
     }
 
     [Fact]
