@@ -399,7 +399,7 @@ public class collider1 : MonoBehaviour
                 {
                     GameObject.Find("grinder").GetComponent<AudioSource>().Play();
 
-                    anim.scene1_main.anim1("tool1");
+                    anim.scene1_main.animTrue("tool1");
                     GameObject.Find("welding").GetComponent<ParticleSystem>().Play();
                     // tool1 cuts for 15 s, while tool2 and tool3 take 6 s. The coroutine keeps its
                     // place through this wait only while this object stays active. Deactivating or
@@ -416,14 +416,14 @@ public class collider1 : MonoBehaviour
                     GameObject.Find("grinder").GetComponent<AudioSource>().Stop();
                     GameObject.Find("cutted1").GetComponent<SpriteRenderer>().sortingOrder = 12;
 
-                    anim.scene1_main.m2("tool1");
-                    anim.scene1_main.m1("tool1",3,-6.88f,-1.92f);
+                    anim.scene1_main.animFalse("tool1");
+                    anim.scene1_main.move("tool1",3,-6.88f,-1.92f);
                     GameObject.Find("welding").GetComponent<ParticleSystem>().Stop();
 
                 }
                 else if (col.gameObject.transform.name == "tool2")
                 {
-                    anim.scene1_main.anim1("tool2");
+                    anim.scene1_main.animTrue("tool2");
                     GameObject.Find("welding2").GetComponent<ParticleSystem>().Play();
                     GameObject.Find("grinder").GetComponent<AudioSource>().Play();
                     yield return new WaitForSeconds(6f);
@@ -434,17 +434,17 @@ public class collider1 : MonoBehaviour
                     GameObject.Find("grinder").GetComponent<AudioSource>().Stop();
                     GameObject.Find("cutted2").GetComponent<SpriteRenderer>().sortingOrder = 12;
 
-                    anim.scene1_main.m2("tool2");
+                    anim.scene1_main.animFalse("tool2");
                     GameObject.Find("welding2").GetComponent<ParticleSystem>().Stop();
 
 
-                    anim.scene1_main.m1("tool2", 3, -6.88f, -1.92f);
+                    anim.scene1_main.move("tool2", 3, -6.88f, -1.92f);
                 }
                 else if (col.gameObject.transform.name == "tool3")
                 {
                     GameObject.Find("grinder").GetComponent<AudioSource>().Play();
 
-                    anim.scene1_main.anim1("tool3");
+                    anim.scene1_main.animTrue("tool3");
                     GameObject.Find("welding3").GetComponent<ParticleSystem>().Play();
                     yield return new WaitForSeconds(6f);
                     GameObject.Find("cutted3").transform.parent = GameObject.Find("main").transform;
@@ -452,10 +452,10 @@ public class collider1 : MonoBehaviour
                     iTween.MoveTo(GameObject.Find("cutted3"), iTween.Hash("x", -0.76f, "y", -1.1f, "speed", 0.5f, "easetype", iTween.EaseType.easeInOutBounce, "islocal", true, "OnComplete", "OffFrame1", "OnCompleteTarget", gameObject));
                     GameObject.Find("cutted3").GetComponent<SpriteRenderer>().sortingOrder = 12;
 
-                    anim.scene1_main.m2("tool3");
+                    anim.scene1_main.animFalse("tool3");
                     GameObject.Find("grinder").GetComponent<AudioSource>().Stop();
                     GameObject.Find("welding3").GetComponent<ParticleSystem>().Stop();
-                    anim.scene1_main.m1("tool3", 3, -6.88f, -1.92f);
+                    anim.scene1_main.move("tool3", 3, -6.88f, -1.92f);
                 }
 
             }
@@ -836,7 +836,7 @@ public class collider1 : MonoBehaviour
                 // leverOff and hand2 are switched on.
                 GameObject.Find("color4Body").GetComponent<scene12>().enabled = true;
                 yield return new WaitForSeconds(2f);
-                anim.scene1_main.m2("Stand2 (1)");
+                anim.scene1_main.animFalse("Stand2 (1)");
                 // circle1 is parented to circle first so that the MoveTo on circle carries both.
                 GameObject.Find("circle1").transform.parent = GameObject.Find("circle").transform;
                 yield return new WaitForSeconds(0.1f);
@@ -860,7 +860,7 @@ public class collider1 : MonoBehaviour
             Debug.Log("enter11");
             if (col.gameObject.transform.name == "bottle")
             {
-                anim.scene1_main.m1("bottle", 5f,3.15f,0.04f);
+                anim.scene1_main.move("bottle", 5f,3.15f,0.04f);
                 Debug.Log("enter12");
                 GameObject.Find("hand1").GetComponent<SpriteRenderer>().enabled = false;
                 // The bottle's collider goes off first so it cannot restart this sequence while
@@ -1050,7 +1050,7 @@ public class collider1 : MonoBehaviour
                     // Finishing order: stop the animation and the dripping sound, celebrate, move
                     // frame1Anim aside to (-7.71, -0.15), then after 1 s lift frame1 to y 8.9.
                     // frame2Working runs when frame1 arrives there.
-                    anim.scene1_main.m2("frame1Anim");
+                    anim.scene1_main.animFalse("frame1Anim");
                     GameObject.Find("dropping (1)").GetComponent<AudioSource>().Stop();
                     GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();
                     GameObject.Find("kids").GetComponent<AudioSource>().Play();
@@ -1075,7 +1075,7 @@ public class collider1 : MonoBehaviour
                 GameManager.Instance.dotsCount++;
                 if (GameManager.Instance.dotsCount >= 35)
                 {
-                    anim.scene1_main.m2("frame2Anim");
+                    anim.scene1_main.animFalse("frame2Anim");
                     GameObject.Find("dropping (1)").GetComponent<AudioSource>().Stop();
                     GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();
                     GameObject.Find("kids").GetComponent<AudioSource>().Play();
@@ -1100,7 +1100,7 @@ public class collider1 : MonoBehaviour
                 GameManager.Instance.dotsCount++;
                 if (GameManager.Instance.dotsCount >= 32)
                 {
-                    anim.scene1_main.m2("frame3Anim");
+                    anim.scene1_main.animFalse("frame3Anim");
                     GameObject.Find("dropping (1)").GetComponent<AudioSource>().Stop();
                     yield return new WaitForSeconds(0.1f);
                     GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();
@@ -1720,7 +1720,7 @@ public class collider1 : MonoBehaviour
     /// </summary>
     public void engineWork1()
     {
-        anim.scene1_main.anim1("hammer");
+        anim.scene1_main.animTrue("hammer");
         GameObject.Find("hammers").GetComponent<AudioSource>().Play();
 
         iTween.MoveTo(GameObject.Find("item_2"), iTween.Hash("x", -2.1f, "speed", 2, "easetype", iTween.EaseType.linear, "islocal", true, "looptype", iTween.LoopType.pingPong));
@@ -1733,7 +1733,7 @@ public class collider1 : MonoBehaviour
     public void work2Off()
     {
         iTween.Pause(GameObject.Find("item_2"));
-        anim.scene1_main.m2("hammer");
+        anim.scene1_main.animFalse("hammer");
         GameObject.Find("hammers").GetComponent<AudioSource>().Stop();
 
         iTween.MoveTo(GameObject.Find("hammer"), iTween.Hash("x", -7f, "speed", 12, "easetype", iTween.EaseType.linear, "islocal", true,"OnComplete","hammer2Engine","OnCompleteTarget",this.gameObject));
@@ -1741,7 +1741,7 @@ public class collider1 : MonoBehaviour
     }
     public void engineWork2()
     {
-        anim.scene1_main.anim1("hammer2");
+        anim.scene1_main.animTrue("hammer2");
         GameObject.Find("hammers").GetComponent<AudioSource>().Play();
 
         iTween.MoveTo(GameObject.Find("item_3"), iTween.Hash("y", 0.8f, "speed", 2, "easetype", iTween.EaseType.linear, "islocal", true, "looptype", iTween.LoopType.pingPong));
@@ -1754,7 +1754,7 @@ public class collider1 : MonoBehaviour
     public void work2EngineOff()
     {
         iTween.Pause(GameObject.Find("item_3"));
-        anim.scene1_main.m2("hammer2");
+        anim.scene1_main.animFalse("hammer2");
         GameObject.Find("hammers").GetComponent<AudioSource>().Stop();
 
         iTween.MoveTo(GameObject.Find("hammer2"), iTween.Hash("x", -7f, "speed", 12, "easetype", iTween.EaseType.linear, "islocal", true, "OnComplete", "Comp2", "OnCompleteTarget", this.gameObject));
@@ -1763,7 +1763,7 @@ public class collider1 : MonoBehaviour
     }
     public void engineWork3()
     {
-        anim.scene1_main.anim1("tool22");
+        anim.scene1_main.animTrue("tool22");
         GameObject.Find("screw fitting").GetComponent<AudioSource>().Play();
         iTween.RotateTo(GameObject.Find("item_18"), iTween.Hash("z", -45f, "speed", 150, "easetype", iTween.EaseType.linear, "islocal", true, "looptype", iTween.LoopType.pingPong));
         Invoke("work3EngineOff", 3f);
@@ -1774,14 +1774,14 @@ public class collider1 : MonoBehaviour
     public void work3EngineOff()
     {
         iTween.Pause(GameObject.Find("item_18"));
-        anim.scene1_main.m2("tool22");
+        anim.scene1_main.animFalse("tool22");
         GameObject.Find("screw fitting").GetComponent<AudioSource>().Stop();
         iTween.MoveTo(GameObject.Find("tool22"), iTween.Hash("x", -7f, "speed", 12, "easetype", iTween.EaseType.linear, "islocal", true, "OnComplete", "Comp2", "OnCompleteTarget", this.gameObject));
         GameManager.Instance.ItemsCount = 19;
     }
     public void engineWork4()
 {
-        anim.scene1_main.anim1("Rynch1");
+        anim.scene1_main.animTrue("Rynch1");
         GameObject.Find("screw fitting").GetComponent<AudioSource>().Play();
         iTween.RotateTo(GameObject.Find("item_19"), iTween.Hash("z", -45f, "speed", 150, "easetype", iTween.EaseType.linear, "islocal", true, "looptype", iTween.LoopType.pingPong));
     Invoke("work4EngineOff", 3f);
@@ -1792,7 +1792,7 @@ public class collider1 : MonoBehaviour
 public void work4EngineOff()
 {
     iTween.Pause(GameObject.Find("item_19"));
-        anim.scene1_main.m2("Rynch1");
+        anim.scene1_main.animFalse("Rynch1");
         GameObject.Find("screw fitting").GetComponent<AudioSource>().Stop();
         iTween.MoveTo(GameObject.Find("Rynch1"), iTween.Hash("x", -7f, "speed", 12, "easetype", iTween.EaseType.linear, "islocal", true, "OnComplete", "Comp2", "OnCompleteTarget", this.gameObject));
         GameManager.Instance.ItemsCount = 20;
@@ -1817,7 +1817,7 @@ public void work4EngineOff()
     public void work2()
     {
         GameObject.Find("screw fitting").GetComponent<AudioSource>().Play();
-        anim.scene1_main.anim1("tool33");
+        anim.scene1_main.animTrue("tool33");
         iTween.RotateTo(GameObject.Find("nut"), iTween.Hash("z", -45f, "speed", 100, "easetype", iTween.EaseType.linear, "islocal", true, "looptype", iTween.LoopType.pingPong));
         Invoke("work3Off", 3f);
     }
@@ -1827,7 +1827,7 @@ public void work4EngineOff()
     public void work3Off()
     {
         iTween.Pause(GameObject.Find("nut"));
-        anim.scene1_main.m2("tool33");
+        anim.scene1_main.animFalse("tool33");
         Debug.Log("interested 3");
         GameObject.Find("screw fitting").GetComponent<AudioSource>().Stop();
         iTween.MoveTo(GameObject.Find("tool33"), iTween.Hash("x", -7f, "speed", 12, "easetype", iTween.EaseType.linear, "islocal", true, "OnComplete", "Comp2", "OnCompleteTarget", this.gameObject));
@@ -1840,14 +1840,14 @@ public void work4EngineOff()
     public void fwork()
     {
         iTween.MoveTo(GameObject.Find("item_1"), iTween.Hash("y",-0.99f, "speed", 8, "easetype", iTween.EaseType.linear, "islocal", true, "looptype", iTween.LoopType.pingPong));
-        anim.scene1_main.anim1("tool21");
+        anim.scene1_main.animTrue("tool21");
         GameObject.Find("hammers").GetComponent<AudioSource>().Play();
         Invoke("fwork1Off", 3f);
     }
     public void fwork1Off()
     {
         GameObject.Find("hammers").GetComponent<AudioSource>().Stop();
-        anim.scene1_main.m2("tool21");
+        anim.scene1_main.animFalse("tool21");
         iTween.Pause(GameObject.Find("item_1"));
         iTween.MoveTo(GameObject.Find("tool21"), iTween.Hash("x", -7f, "speed", 12, "easetype", iTween.EaseType.linear, "islocal", true, "OnComplete", "frameComp", "OnCompleteTarget", this.gameObject));
         GameObject.Find("Hit1").GetComponent<ParticleSystem>().Play();
@@ -1855,7 +1855,7 @@ public void work4EngineOff()
     }
     public void workFrameR1()
     {
-        anim.scene1_main.anim1("tool22");
+        anim.scene1_main.animTrue("tool22");
         iTween.RotateTo(GameObject.Find("item_24"), iTween.Hash("z", -45f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong, "speed", 150));
         GameObject.Find("screw fitting (1)").GetComponent<AudioSource>().Play();
         Invoke("framework11Off",3f);
@@ -1867,14 +1867,14 @@ public void work4EngineOff()
     {
         GameObject.Find("screw fitting (1)").GetComponent<AudioSource>().Stop();
         iTween.Pause(GameObject.Find("item_24"));
-        anim.scene1_main.m2("tool22");
+        anim.scene1_main.animFalse("tool22");
         iTween.MoveTo(GameObject.Find("tool22"), iTween.Hash("x", 0.7f, "y", -1.3f, "speed", 12, "easetype", iTween.EaseType.linear, "islocal", true, "OnComplete", "workFrameR2", "OnCompleteTarget", this.gameObject));
         GameObject.Find("f").GetComponent<AudioSource>().Play();
 
     }
     public void workFrameR2()
     {
-        anim.scene1_main.anim1("tool22");
+        anim.scene1_main.animTrue("tool22");
 
         iTween.RotateTo(GameObject.Find("item_25"), iTween.Hash("z", -45f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong, "speed", 150));
         GameObject.Find("screw fitting (1)").GetComponent<AudioSource>().Play();
@@ -1884,14 +1884,14 @@ public void work4EngineOff()
     {
         GameObject.Find("screw fitting (1)").GetComponent<AudioSource>().Stop();
         iTween.Pause(GameObject.Find("item_25"));
-        anim.scene1_main.m2("tool22");
+        anim.scene1_main.animFalse("tool22");
         iTween.MoveTo(GameObject.Find("tool22"), iTween.Hash("x", -7f, "speed", 12, "easetype", iTween.EaseType.linear, "islocal", true, "OnComplete", "frameComp", "OnCompleteTarget", this.gameObject));
         GameObject.Find("f").GetComponent<AudioSource>().Play();
 
     }
     public void workFrameR3()
     {
-        anim.scene1_main.anim1("Rynch1");
+        anim.scene1_main.animTrue("Rynch1");
         iTween.RotateTo(GameObject.Find("item_22"), iTween.Hash("z", -45f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong, "speed", 150));
         GameObject.Find("screw fitting (1)").GetComponent<AudioSource>().Play();
         Invoke("framework33Off", 3f);
@@ -1900,7 +1900,7 @@ public void work4EngineOff()
     {
         GameObject.Find("screw fitting (1)").GetComponent<AudioSource>().Stop();
         iTween.Pause(GameObject.Find("item_22"));
-        anim.scene1_main.m2("Rynch1");
+        anim.scene1_main.animFalse("Rynch1");
         iTween.MoveTo(GameObject.Find("Rynch1"), iTween.Hash("x", -7f, "speed", 12, "easetype", iTween.EaseType.linear, "islocal", true, "OnComplete", "rynch2Frame", "OnCompleteTarget", this.gameObject));
         GameObject.Find("f").GetComponent<AudioSource>().Play();
 
@@ -1911,7 +1911,7 @@ public void work4EngineOff()
     /// </summary>
     public void workFrameR4()
     {
-        anim.scene1_main.anim1("Rynch2");
+        anim.scene1_main.animTrue("Rynch2");
         iTween.RotateTo(GameObject.Find("item_23"), iTween.Hash("z", -45f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong, "speed", 150));
         GameObject.Find("Rynch2").GetComponent<BoxCollider>().enabled = false;
 
@@ -1925,7 +1925,7 @@ public void work4EngineOff()
     {
         GameObject.Find("screw fitting (1)").GetComponent<AudioSource>().Stop();
         iTween.Pause(GameObject.Find("item_23"));
-        anim.scene1_main.m2("Rynch2");
+        anim.scene1_main.animFalse("Rynch2");
         iTween.MoveTo(GameObject.Find("Rynch2"), iTween.Hash("x", -7f, "speed", 12, "easetype", iTween.EaseType.linear, "islocal", true, "OnComplete", "frameComp", "OnCompleteTarget", this.gameObject));
         GameObject.Find("f").GetComponent<AudioSource>().Play();
         GameManager.Instance.ItemsCount = 13;
@@ -1936,28 +1936,28 @@ public void work4EngineOff()
     /// </summary>
     public void workTyre()
     {
-        anim.scene1_main.anim1("tool22");
+        anim.scene1_main.animTrue("tool22");
         GameObject.Find("screw fitting (1)").GetComponent<AudioSource>().Play();
         Invoke("fwork441Off", 4f);
     }
     public void fwork441Off()
     {
         GameObject.Find("screw fitting (1)").GetComponent<AudioSource>().Stop();
-        anim.scene1_main.m2("tool22");
+        anim.scene1_main.animFalse("tool22");
         iTween.MoveTo(GameObject.Find("tool22"), iTween.Hash("x", 2.36f, "y", -1.55f, "speed", 12, "easetype", iTween.EaseType.linear, "islocal", true, "OnComplete", "fwork551", "OnCompleteTarget", this.gameObject));
         GameObject.Find("Hit1").GetComponent<ParticleSystem>().Play();
         GameObject.Find("f").GetComponent<AudioSource>().Play();
     }
     public void fwork551()
     {
-        anim.scene1_main.anim1("tool22");
+        anim.scene1_main.animTrue("tool22");
         GameObject.Find("screw fitting (1)").GetComponent<AudioSource>().Play();
         Invoke("fwork551Off", 3f);
     }
     public void fwork551Off()
     {
         GameObject.Find("screw fitting (1)").GetComponent<AudioSource>().Stop();
-        anim.scene1_main.m2("tool22");
+        anim.scene1_main.animFalse("tool22");
         iTween.MoveTo(GameObject.Find("tool22"), iTween.Hash("x", -7f, "speed", 12, "easetype", iTween.EaseType.linear, "islocal", true));
         GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();
         GameObject.Find("kids").GetComponent<AudioSource>().Play();

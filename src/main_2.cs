@@ -16,7 +16,7 @@ public class main_2 : MonoBehaviour {
         iTween.MoveTo(GameObject.Find("engine"), iTween.Hash("y", -0.45f, "speed", 5f, "easetype", iTween.EaseType.linear, "islocal", true));
 
         Camera.main.aspect = 1.5f;
-        anim.scene1_main.m1("Stand2", 3f, 4.58f, 1.41f);
+        anim.scene1_main.move("Stand2", 3f, 4.58f, 1.41f);
 
         GameManager.Instance.countForNextScene = 0;
         GameManager.Instance.nextCount = 0;

@@ -16,8 +16,8 @@ public class main_script : MonoBehaviour {
     
 	// Use this for initialization
 	IEnumerator Start () {
-        anim.scene1_main.anim1("name");
-        anim.scene1_main.m1("play", 2f);
+        anim.scene1_main.animTrue("name");
+        anim.scene1_main.move("play", 2f);
         Camera.main.aspect = 3f / 2f;
 		StartCoroutine(close_eyes_anim());
 

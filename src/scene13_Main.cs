@@ -91,7 +91,7 @@ public class scene13_main : MonoBehaviour
     /// and particles while stopping the machine sound.
     /// </summary>
     public void m1(){
-            scene1_main.m2("machine");
+            scene1_main.animFalse("machine");
             iTween.MoveTo(GameObject.Find("m1"),iTween.Hash("y",10f,"speed",5f,"easetype",iTween.EaseType.linear,"islocal",true));
             scene1_main.boxTrue("leverOff");
             scene1_main.spriteTrue("hand2");

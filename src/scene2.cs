@@ -77,7 +77,7 @@ public class scene2 : MonoBehaviour
 	public void hammer1Anim ()
 	{
 		GameObject.Find("hammers").GetComponent<AudioSource> ().Play ();
-		anim.scene1_main.anim1("hammer");
+		anim.scene1_main.animTrue("hammer");
 
 		// pingPong keeps the part bobbing until the coroutine pauses it.
 		iTween.MoveTo( GameObject.Find("item_3"),  iTween.Hash("y", -0.65f, "speed", 2.0f, "easetype", iTween.EaseType.linear,"islocal", true, "looptype", iTween.LoopType.pingPong));
@@ -88,7 +88,7 @@ public class scene2 : MonoBehaviour
 	public void hammer2Anim ()
 	{
 		GameObject.Find("hammers").GetComponent<AudioSource> ().Play ();
-		anim.scene1_main.anim1("hammer");
+		anim.scene1_main.animTrue("hammer");
 
 		iTween.MoveTo( GameObject.Find("item_2"), iTween.Hash("y", -0.63f, "speed", 2.0f, "easetype", iTween.EaseType.linear,"islocal", true,"looptype", iTween.LoopType.pingPong));
 		
@@ -117,7 +117,7 @@ public class scene2 : MonoBehaviour
 		GameObject.Find ("Hit1").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find("f").GetComponent<AudioSource>().Play();
 		yield return new WaitForSeconds(2);
-		anim.scene1_main.m2("hammer");
+		anim.scene1_main.animFalse("hammer");
 		iTween.Pause( GameObject.Find("item_3"));
 		GameObject.Find("hammers").GetComponent<AudioSource> ().Stop ();
 		yield return new WaitForSeconds(1);
@@ -136,11 +136,11 @@ public class scene2 : MonoBehaviour
 		btnCount1 = 1;
 		GameObject.Find ("Hit1").GetComponent<ParticleSystem> ().Play ();
 		GameObject.Find("f").GetComponent<AudioSource>().Play();
-		anim.scene1_main.anim1("hammer2");
+		anim.scene1_main.animTrue("hammer2");
 		yield return new WaitForSeconds(4);
 		iTween.MoveTo(GameObject.Find("hammer2"), iTween.Hash("x", -10.33f, "speed", 5.0f, "easetype", iTween.EaseType.linear, "islocal", true));
 		iTween.Pause( GameObject.Find("item_2"));
-		anim.scene1_main.m2("hammer2");
+		anim.scene1_main.animFalse("hammer2");
 		
 		GameObject.Find("hammers").GetComponent<AudioSource> ().Stop ();
 		yield return new WaitForSeconds(1);
@@ -160,7 +160,7 @@ public class scene2 : MonoBehaviour
 		// Plays the hit sound 0.1 s ahead of the screw sound.
 		yield return new WaitForSeconds(0.1f);
 		GameObject.Find("screw fitting").GetComponent<AudioSource>().Play();
-		anim.scene1_main.anim1("Rynch1");
+		anim.scene1_main.animTrue("Rynch1");
 		// RotateTo with pingPong swings the nut between its current angle and -45 degrees until it
 		// is paused.
 		iTween.RotateTo( GameObject.Find("item_18"),iTween.Hash("z", -45f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong, "speed", 150f));
@@ -168,7 +168,7 @@ public class scene2 : MonoBehaviour
 		yield return new WaitForSeconds(4);
 		iTween.MoveTo(GameObject.Find("Rynch1"), iTween.Hash("x", -10.33f, "speed", 5.0f, "easetype", iTween.EaseType.linear, "islocal", true));
 		GameObject.Find("screw fitting").GetComponent<AudioSource>().Stop();
-		anim.scene1_main.m2("Rynch1");
+		anim.scene1_main.animFalse("Rynch1");
 		iTween.Pause(GameObject.Find("item_18"));
 		yield return new WaitForSeconds(1);
 		anim.scene1_main.spriteTrue("btnOn2");
@@ -185,12 +185,12 @@ public class scene2 : MonoBehaviour
 		GameObject.Find("f").GetComponent<AudioSource>().Play();
 		yield return new WaitForSeconds(0.1f);
 		GameObject.Find("screw fitting").GetComponent<AudioSource>().Play();
-		anim.scene1_main.anim1("Rynch2");
+		anim.scene1_main.animTrue("Rynch2");
 		iTween.RotateTo( GameObject.Find("item_19"),iTween.Hash("z", -45f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong, "speed", 150f));
 		yield return new WaitForSeconds(4);
 		iTween.MoveTo(GameObject.Find("Rynch2"), iTween.Hash("x", -10.33f, "speed", 5.0f, "easetype", iTween.EaseType.linear, "islocal", true));
 		GameObject.Find("screw fitting").GetComponent<AudioSource>().Stop();
-		anim.scene1_main.m2("Rynch2");
+		anim.scene1_main.animFalse("Rynch2");
 		iTween.Pause(GameObject.Find("item_19"));
 		yield return new WaitForSeconds(1);
 		GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();

@@ -129,7 +129,7 @@ public class scene3_button : MonoBehaviour {
 
 		if (GameManager.Instance.ItemsCount == 1) {
 
-			anim.scene1_main.m1 ("cutted1", 6, 7.28f, -1.1f);
+			anim.scene1_main.move ("cutted1", 6, 7.28f, -1.1f);
 			GameObject.Find("cutted1").GetComponent<SpriteRenderer> ().sortingOrder = 12;
 
 
@@ -144,7 +144,7 @@ public class scene3_button : MonoBehaviour {
 			StartCoroutine (btnOnBlink ());
 		} else if (GameManager.Instance.ItemsCount == 2) {
 
-			anim.scene1_main.m1 ("cutted2", 6, 7.28f, -1.1f);
+			anim.scene1_main.move ("cutted2", 6, 7.28f, -1.1f);
 			GameObject.Find("cutted2").GetComponent<SpriteRenderer> ().sortingOrder = 12;
 
 
@@ -158,7 +158,7 @@ public class scene3_button : MonoBehaviour {
 			StartCoroutine (btnOnBlink ());
 		} else if (GameManager.Instance.ItemsCount == 3) {
 
-			anim.scene1_main.m1 ("cutted3", 6, 7.28f, -1.1f);
+			anim.scene1_main.move ("cutted3", 6, 7.28f, -1.1f);
 			GameObject.Find("cutted3").GetComponent<SpriteRenderer> ().sortingOrder = 12;
 
 
@@ -185,11 +185,11 @@ public class scene3_button : MonoBehaviour {
 
 
 		if (GameManager.Instance.ItemsCount == 1) {
-			anim.scene1_main.m1 ("tool1", 3, -3.84f, -1.92f);
+			anim.scene1_main.move ("tool1", 3, -3.84f, -1.92f);
 		} else if (GameManager.Instance.ItemsCount == 2) {
-			anim.scene1_main.m1 ("tool2", 3, -3.84f, -1.92f);
+			anim.scene1_main.move ("tool2", 3, -3.84f, -1.92f);
 		} else if (GameManager.Instance.ItemsCount == 3) {
-			anim.scene1_main.m1 ("tool3", 3, -3.84f, -1.92f);
+			anim.scene1_main.move ("tool3", 3, -3.84f, -1.92f);
 		}
 
 	}

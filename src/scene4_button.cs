@@ -220,7 +220,7 @@ public void Comp2	(){
 		yield return new WaitForSeconds (0.2f);
 		GameObject.Find ("weldingSound").GetComponent<AudioSource> ().Play ();
 		iTween.RotateTo (GameObject.Find ("weldingMachine1"), iTween.Hash ("z", 10.63f,"speed", 30f, "easetype", iTween.EaseType.linear, "islocal", true));
-		anim.scene1_main.anim1 ("falling-flames");
+		anim.scene1_main.animTrue ("falling-flames");
 
 	}
 

@@ -72,32 +72,32 @@ public class scene7 : MonoBehaviour {
     }
     public void hammer1Anim()
     {
-        scene1_main.anim1("hammer");
+        scene1_main.animTrue("hammer");
         StartCoroutine(hammer1AnimCo());
     }
 
     public void hammer2Anim()
     {
-        scene1_main.anim1("hammer");
+        scene1_main.animTrue("hammer");
         StartCoroutine(hammer2AnimCo());
     }
 
     public void r1Anim()
     {
-        scene1_main.anim1("hammer");
+        scene1_main.animTrue("hammer");
         StartCoroutine(r1AnimCo());
 
     }
 
     public void r2Anim()
     {
-        scene1_main.anim1("hammer");
+        scene1_main.animTrue("hammer");
         StartCoroutine(r2AnimCo());
     }
 
     /// <summary>
-    /// Takes about 4 s: hit, 2 s, m2, 1 s, hammer leaves to x -10.33, 1 s, button 1 returns.
-    /// Setting btnCount1 to 1 makes the next tap send hammer2.
+    /// Takes about 4 s: hit, 2 s, animFalse, 1 s, hammer leaves to x -10.33, 1 s, button 1
+    /// returns. Setting btnCount1 to 1 makes the next tap send hammer2.
     /// </summary>
     IEnumerator hammer1AnimCo()
     {
@@ -106,7 +106,7 @@ public class scene7 : MonoBehaviour {
         GameObject.Find("Hit1").GetComponent<ParticleSystem>().Play();
         GameObject.Find("f").GetComponent<AudioSource>().Play();
         yield return new WaitForSeconds(2f);
-        scene1_main.m2("hammer");
+        scene1_main.animFalse("hammer");
         yield return new WaitForSeconds(1f);
         iTween.MoveTo(GameObject.Find("hammer"), iTween.Hash("x", -10.33f, "speed", 5f, "easetype", iTween.EaseType.linear, "islocal", true));
         yield return new WaitForSeconds(1f);
@@ -125,10 +125,10 @@ public class scene7 : MonoBehaviour {
         GameObject.Find("Hit1").GetComponent<ParticleSystem>().Play();
         GameObject.Find("f").GetComponent<AudioSource>().Play();
         yield return new WaitForSeconds(2f);
-        scene1_main.anim1("hammer2");
+        scene1_main.animTrue("hammer2");
         yield return new WaitForSeconds(4f);
         iTween.MoveTo(GameObject.Find("hammer2"), iTween.Hash("x", -10.33f, "speed", 5f, "easetype", iTween.EaseType.linear, "islocal", true));
-        scene1_main.m2("hammer2");
+        scene1_main.animFalse("hammer2");
         yield return new WaitForSeconds(1f);
         scene1_main.spritefalse("btnOn1");
         scene1_main.spriteTrue("btnOn2");
@@ -143,13 +143,13 @@ public class scene7 : MonoBehaviour {
         GameObject.Find("Hit1").GetComponent<ParticleSystem>().Play();
         GameObject.Find("f").GetComponent<AudioSource>().Play();
         yield return new WaitForSeconds(2f);
-        scene1_main.anim1("Rynch1");
+        scene1_main.animTrue("Rynch1");
         // Rocks item_18 back and forth toward -45 until it is paused after the wrench leaves.
         // Pause keeps the tween on the object.
         iTween.RotateTo(GameObject.Find("item_18"), iTween.Hash("z", -45f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong, "speed", 150f));
         yield return new WaitForSeconds(4f);
         iTween.MoveTo(GameObject.Find("Rynch1"), iTween.Hash("x", -10.33f, "speed", 5f, "easetype", iTween.EaseType.linear, "islocal", true));
-        scene1_main.m2("Rynch1");
+        scene1_main.animFalse("Rynch1");
         iTween.Pause(GameObject.Find("item_18"));
         yield return new WaitForSeconds(1f); 
         scene1_main.spriteTrue("btnOn2");
@@ -166,11 +166,11 @@ public class scene7 : MonoBehaviour {
         GameObject.Find("Hit1").GetComponent<ParticleSystem>().Play();
         GameObject.Find("f").GetComponent<AudioSource>().Play();
         yield return new WaitForSeconds(2f);
-        scene1_main.anim1("Rynch2");
+        scene1_main.animTrue("Rynch2");
         iTween.RotateTo(GameObject.Find("item_19"), iTween.Hash("z", -45f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong, "speed", 150f));
         yield return new WaitForSeconds(4f);
         iTween.MoveTo(GameObject.Find("Rynch2"), iTween.Hash("x", -10.33f, "speed", 5f, "easetype", iTween.EaseType.linear, "islocal", true));
-        scene1_main.m2("Rynch2");
+        scene1_main.animFalse("Rynch2");
         iTween.Pause(GameObject.Find("item_19"));
         yield return new WaitForSeconds(1f);
         GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();

@@ -18,67 +18,67 @@ namespace anim
 			instance = this;
 		}
 
-		public static void anim1(string abj)
+		public static void animTrue(string name)
 		{
-			GameObject.Find(abj).GetComponent<Animator>().enabled = true;
+			GameObject.Find(name).GetComponent<Animator>().enabled = true;
 		}
 
-		public static void m1( string abj)
+		public static void move( string name)
 		{
 			// No-speed overload: moves to the fixed height 0.48 at speed 2.
-			iTween.MoveTo(GameObject.Find(abj), iTween.Hash("y", 0.48f, "speed", 2f, "easetype", iTween.EaseType.easeInQuint));
+			iTween.MoveTo(GameObject.Find(name), iTween.Hash("y", 0.48f, "speed", 2f, "easetype", iTween.EaseType.easeInQuint));
 		}
 
-		public static void m1( string abj, float s)
+		public static void move( string name, float speed)
 		{
 			// Same move with a caller-given speed, to the fixed height 0.14.
-			iTween.MoveTo(GameObject.Find(abj), iTween.Hash("y", 0.14f, "speed", s, "easetype", iTween.EaseType.easeInQuint));
+			iTween.MoveTo(GameObject.Find(name), iTween.Hash("y", 0.14f, "speed", speed, "easetype", iTween.EaseType.easeInQuint));
 		}
 
-		public static void m1(GameObject abj, float s, float x, float y)
+		public static void move(GameObject target, float speed, float x, float y)
 		{
 			// Islocal true: x and y are relative to the parent, not world coordinates.
-			iTween.MoveTo(abj, iTween.Hash("x", x, "y", y, "speed", s, "easetype", iTween.EaseType.easeInQuint, "islocal", true));
+			iTween.MoveTo(target, iTween.Hash("x", x, "y", y, "speed", speed, "easetype", iTween.EaseType.easeInQuint, "islocal", true));
 		}
 
-		public static void m1(string abj, float s, float x, float y)
+		public static void move(string name, float speed, float x, float y)
 		{
-			iTween.MoveTo(GameObject.Find(abj), iTween.Hash("x", x, "y", y, "speed", s, "easetype", iTween.EaseType.easeInQuint, "islocal", true));
+			iTween.MoveTo(GameObject.Find(name), iTween.Hash("x", x, "y", y, "speed", speed, "easetype", iTween.EaseType.easeInQuint, "islocal", true));
 		}
 
-		public static void m2( string abj)
+		public static void animFalse( string name)
 		{
-			GameObject.Find(abj).GetComponent<Animator>().enabled = false;
+			GameObject.Find(name).GetComponent<Animator>().enabled = false;
 		}
-		public static void spriteTrue( string abj)
+		public static void spriteTrue( string name)
 		{
-			GameObject.Find(abj).GetComponent<SpriteRenderer>().enabled = true;
+			GameObject.Find(name).GetComponent<SpriteRenderer>().enabled = true;
 		}
 
-		public static void spritefalse( string abj)
+		public static void spritefalse( string name)
 		{
-			GameObject.Find(abj).GetComponent<SpriteRenderer>().enabled = false;
+			GameObject.Find(name).GetComponent<SpriteRenderer>().enabled = false;
 		}
 		
-		public static void boxTrue( string abj)
+		public static void boxTrue( string name)
 		{
-			GameObject.Find(abj).GetComponent<BoxCollider>().enabled = true;
+			GameObject.Find(name).GetComponent<BoxCollider>().enabled = true;
 		}
 
-		public static void boxFalse( string abj)
+		public static void boxFalse( string name)
 		{
-			GameObject.Find(abj).GetComponent<BoxCollider>().enabled = false;
+			GameObject.Find(name).GetComponent<BoxCollider>().enabled = false;
 		}
-		public static void moveRobotFrame( string name, float x, float y, float s)
+		public static void moveRobotFrame( string name, float x, float y, float speed)
 		{
-			// Linear easing, unlike the eased m1 moves.
-			iTween.MoveTo(GameObject.Find(name), iTween.Hash("x", x, "y", y, "speed", s, "easetype", iTween.EaseType.linear, "islocal", true));
+			// Linear easing, unlike the eased moves above.
+			iTween.MoveTo(GameObject.Find(name), iTween.Hash("x", x, "y", y, "speed", speed, "easetype", iTween.EaseType.linear, "islocal", true));
 		}
 
-		public static void robotRotate( string name, float z, float s, float d)
+		public static void robotRotate( string name, float z, float speed, float delay)
 		{
-			// D delays the start in seconds.
-			iTween.RotateTo(GameObject.Find(name), iTween.Hash("z", z, "speed", s, "easetype", iTween.EaseType.linear, "islocal", true, "delay", d));
+			// The turn starts after delay seconds.
+			iTween.RotateTo(GameObject.Find(name), iTween.Hash("z", z, "speed", speed, "easetype", iTween.EaseType.linear, "islocal", true, "delay", delay));
 		}
 
 	}
