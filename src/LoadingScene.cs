@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class LoadingScene : MonoBehaviour {
     public Image LoadingBar;
-    private float LoadingTime;
+    private float LoadingSpeed;
     private bool barFilled;
     public Text percentageText;
     private bool interstitialLoaded;
@@ -27,7 +27,7 @@ public class LoadingScene : MonoBehaviour {
         LoadingBar.fillAmount = 0f;
         // Fill per second. At 0.2, going from 0 to 1 takes 5 s, and the ad threshold comes after
         // about 4 s.
-        LoadingTime = 0.2f;
+        LoadingSpeed = 0.2f;
         barFilled = false;
         interstitialLoaded = false;
 
@@ -38,7 +38,7 @@ public class LoadingScene : MonoBehaviour {
     {
         if (LoadingBar.fillAmount < 1f)
         {
-            LoadingBar.fillAmount += LoadingTime * Time.deltaTime;
+            LoadingBar.fillAmount += LoadingSpeed * Time.deltaTime;
             // At 80% one ad is shown: an interstitial for 1, 3, 5, 7 or 9, a Unity ad for 11, and
             // none for other numbers. interstitialLoaded limits it to once per screen.
             if (LoadingBar.fillAmount * 100f >= 80f && !interstitialLoaded)
