@@ -1,6 +1,6 @@
-// The start: does the engine's part for the first two scenes, as their scene files would, and no more.
-// It opens the title screen, taps Play, and runs through the loading screen into Scene1 until the
-// train has arrived. Everything it prints comes from the game's scripts running on the stand-ins.
+// Starts the game: does the engine's part for the first two scenes, as their scene files would, and
+// no more. It opens the title screen, taps Play, and runs through the loading screen into Scene1 until
+// the train has arrived. Everything it prints comes from the game's scripts running on the stand-ins.
 using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;

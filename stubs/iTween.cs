@@ -88,7 +88,7 @@ public class iTween : MonoBehaviour
     /// </summary>
     private float? Number(string key)
     {
-        return args.ContainsKey(key) ? Convert.ToSingle(args[key]) : (float?)null;
+        return args.ContainsKey(key) ? Convert.ToSingle(args[key]) : null;
     }
 
     private bool local => args["islocal"] is bool islocal && islocal;

@@ -33,9 +33,9 @@ static class Host
     /// </summary>
     public static bool Until(Func<bool> condition, float seconds)
     {
-        for (float waited = 0f; !condition() && waited < seconds; waited += 1f / 60f)
+        for (float waited = 0f; !condition() && waited < seconds; waited += Time.deltaTime)
         {
-            Engine.Run(1f / 60f);
+            Engine.Run(Time.deltaTime);
         }
         return condition();
     }
@@ -124,7 +124,7 @@ static class Host
         GameObject bgSound = GameObject.Find("bgSound");
         btnPlayF();
         Assert.Equal(sceneNumber, LoadingScene.SceneNumber);
-        Run(1f / 60f);
+        Run(Time.deltaTime);
         Assert.Equal("LoadingScene", SceneManager.GetActiveScene().name);
         if (musicKept)
         {

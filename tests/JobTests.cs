@@ -7,7 +7,7 @@ using Xunit;
 using static Host;
 
 /// <summary>
-/// One test for each job of shared/JOBS.md, run from the scripts its scene carries.
+/// One test for each job of the game, run from the scripts its scene carries.
 /// </summary>
 public class JobTests
 {
@@ -35,7 +35,7 @@ public class JobTests
         title.btnPlayF();
         Assert.True(Sound("click").isPlaying);
         Assert.Equal(1, LoadingScene.SceneNumber);
-        Run(1f / 60f);
+        Run(Time.deltaTime);
         Assert.Equal("LoadingScene", SceneManager.GetActiveScene().name);
         Assert.Same(bgSound, GameObject.Find("bgSound"));
     }
@@ -71,11 +71,11 @@ public class JobTests
         bgSound.AddComponent<BgSoundScript>();
         bgSound.GetComponent<AudioSource>().Play();
         GameObject other = Obj("other");
-        Run(1f / 60f);
+        Run(Time.deltaTime);
         foreach (string scene in new[] { "Scene1", "Scene3" })
         {
             SceneManager.LoadScene(scene);
-            Run(1f / 60f);
+            Run(Time.deltaTime);
             Assert.Equal(scene, SceneManager.GetActiveScene().name);
             Assert.Same(bgSound, GameObject.Find("bgSound"));
             Assert.True(bgSound.GetComponent<AudioSource>().isPlaying);
@@ -84,11 +84,11 @@ public class JobTests
 
         // Back at the title screen, its scene brings the music object again: the copy goes, the first plays on.
         SceneManager.LoadScene("Main");
-        Run(1f / 60f);
+        Run(Time.deltaTime);
         GameObject copy = new GameObject("bgSound");
         copy.AddComponent<BgSoundScript>();
         copy.GetComponent<AudioSource>().Play();
-        Run(1f / 60f);
+        Run(Time.deltaTime);
         Assert.Same(bgSound, UnityEngine.Object.FindObjectsOfType<BgSoundScript>().Single().gameObject);
         Assert.True(bgSound.GetComponent<AudioSource>().isPlaying);
     }
@@ -517,7 +517,7 @@ public class JobTests
         }
         Particles("showerParticle").Play();
         Hide("btnOn22");
-        Run(1f / 60f);
+        Run(Time.deltaTime);
         GameManager.Instance.used1 = GameManager.Instance.used2 = GameManager.Instance.used3 = false;
         Run(10f);
         Assert.Equal(0.6f, Sprite("bubble1").color.a, 2);
@@ -596,7 +596,7 @@ public class JobTests
         Add<Image>("Image2").fillAmount = 0f;
         Hide("stickers1", "stickers2", "leverOff", "hand2");
         Sound("machineMove").Play();
-        Run(1f / 60f);
+        Run(Time.deltaTime);
         Assert.All(parts, part => Assert.Equal(part.Item2, Sprite(part.Item1).color));
 
         GameManager.Instance.used1 = false;
